@@ -9,7 +9,7 @@ using NLog.Config;
 
 namespace ObmeNia.Logger
 {
-    public sealed class ObmeNiaLogger : ILogger
+    public sealed class ObmeNiaLogger : Contracts.ILogger
     {
         #region Variables
 
