@@ -14,8 +14,6 @@ namespace garderel
         OpenFileDialog opnf;
         public UriBuilder Uri { get; set; }
 
-        WebClient client = new WebClient();
-
         public MainPage()
         {
             InitializeComponent();
@@ -27,14 +25,13 @@ namespace garderel
 
             if (opnf.ShowDialog() == true)
             {
-                client.OpenWriteCompleted -= new OpenWriteCompletedEventHandler(client_OpenWriteCompleted);
-                client.UploadProgressChanged -= new UploadProgressChangedEventHandler(client_UploadProgressChanged);
-                client.OpenWriteCompleted += new OpenWriteCompletedEventHandler(client_OpenWriteCompleted);
-                client.UploadProgressChanged += new UploadProgressChangedEventHandler(client_UploadProgressChanged);
                 foreach (FileInfo f in opnf.Files)
                 {
-                    Uri = new UriBuilder(Uri.ToString() + string.Format("?filename={0}&length={1}", System.Uri.EscapeDataString(f.Name), (int)f.Length));
-                    client.OpenWriteAsync(Uri.Uri, "POST", f);
+                    WebClient client = new WebClient();
+                    client.OpenWriteCompleted += new OpenWriteCompletedEventHandler(client_OpenWriteCompleted);
+                    client.UploadProgressChanged += new UploadProgressChangedEventHandler(client_UploadProgressChanged);
+                    UriBuilder fileUri = new UriBuilder(Uri.ToString() + string.Format("?filename={0}&length={1}", System.Uri.EscapeDataString(f.Name), (int)f.Length));
+                    client.OpenWriteAsync(fileUri.Uri, "POST", f);
                 }
 
             }
@@ -44,7 +41,7 @@ namespace garderel
         {
             progressbar1.Value = e.ProgressPercentage;
             lblbytesuploaded.Content = e.ProgressPercentage;
-            lblbytetosupload.Content = e.TotalBytesToReceive;
+            lblbytetosupload.Content = e.TotalBytesToSend;
         }
 
         private void client_OpenWriteCompleted(object sender, OpenWriteCompletedEventArgs e)
