@@ -1,7 +1,7 @@
 # Sourced by test.sh and 001_part/start.sh from the project's root: starts Azurite's blob service,
 # in memory, on 127.0.0.1:10000 in the background and waits until it listens.
 # The caller's EXIT trap stops it with its other jobs.
-node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --inMemoryPersistence --silent &
+node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --inMemoryPersistence --disableTelemetry --silent &
 for i in $(seq 100); do
     (exec 3<>/dev/tcp/127.0.0.1/10000) 2>/dev/null && return 0
     sleep 0.1
