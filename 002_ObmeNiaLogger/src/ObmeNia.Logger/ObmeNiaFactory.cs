@@ -4,7 +4,7 @@ namespace ObmeNia.Logger
     {
         #region Variables
 
-        private static ObmeNiaLogger _INSTANTCE;
+        private static ObmeNiaLogger _INSTANCE;
 
         #endregion
         #region Public Methods
@@ -12,10 +12,10 @@ namespace ObmeNia.Logger
         public static ObmeNiaLogger Default(string applicationKey, string deviceKey, string ownerKey, string layout, bool isTakingPictureEnabled)
         {
             lock (typeof(ObmeNiaLogger))
-                if (_INSTANTCE == null)
-                    _INSTANTCE = new ObmeNiaLogger(applicationKey, deviceKey, ownerKey, layout, isTakingPictureEnabled);
+                if (_INSTANCE == null)
+                    _INSTANCE = new ObmeNiaLogger(applicationKey, deviceKey, ownerKey, layout, isTakingPictureEnabled);
 
-            return _INSTANTCE;
+            return _INSTANCE;
         }
 
 
