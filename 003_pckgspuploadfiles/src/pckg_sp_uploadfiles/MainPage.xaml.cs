@@ -54,12 +54,12 @@ namespace garderel
                 int read;
                 byte[] buffer = new byte[4096];
                 int totaluploadtillnow = 0;
-                int lengthtocopy = 4096;
+                int lengthtocopy = buffer.Length;
                 int totalfilelength = (int)fstream.Length;
                 do
                 {
                     //last chunk less than 4096
-                    if (totalfilelength - totaluploadtillnow < 4096)
+                    if (totalfilelength - totaluploadtillnow < buffer.Length)
                         lengthtocopy = totalfilelength - totaluploadtillnow;
 
                     read = fstream.Read(buffer, 0, lengthtocopy);
