@@ -6,13 +6,13 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9000}
-site=$PWD/001_part/site
+site=$PWD/site
 run=$(mktemp -d)
 trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$run"' EXIT
 
-dotnet build 001_part/src/AzureLogModule.csproj
+dotnet build src/AspNetInterceptErrorHandler/AzureLogModule.csproj
 mkdir -p "$site/bin"
-cp 001_part/src/bin/Debug/net48/*.dll "$site/bin/"
+cp src/AspNetInterceptErrorHandler/bin/Debug/net48/*.dll "$site/bin/"
 
 . scripts/azurite.sh
 fastcgi-mono-server4 --applications=/:"$site" --socket=tcp:127.0.0.1:$FASTCGI_PORT &
